@@ -7,10 +7,12 @@ using System.Xml;
 using System.Xml.XPath;
 using Microsoft.TeamFoundation.WorkItemTracking.Client;
 using Microsoft.TeamFoundation.Client;
+using Microsoft.TeamFoundation.Framework.Client;
+using Microsoft.TeamFoundation.Server;
+using TeamAlertsSecurityProvider;
 using WorkitemEventSubscriptionTool;
 using System.Security.Principal;
 using System.Net.Mail;
-using ManagerLayer;
 using System.Data.SqlClient;
 using System.Configuration;
 using System.IO;
@@ -24,6 +26,52 @@ using System.Collections.Generic;
 
 public class Service : System.Web.Services.WebService
 {
+    /// <summary>
+    /// The server delivers each event of a subscription here: the subscription's e-mail group, when
+    /// it passes the licence check, gets the event by mail, to its addresses and to the members of
+    /// its project user groups.
+    /// </summary>
+    [WebMethod]
+    public void Notify(string eventXml, string tfsIdentityXml, SubscriptionInfo SubscriptionInfo)
+    {
+        XmlReaderSettings readerSettings = new XmlReaderSettings();
+        readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+        readerSettings.XmlResolver = null;
+        XmlDocument eventDocument = new XmlDocument();
+        eventDocument.Load(XmlReader.Create(new StringReader(eventXml), readerSettings));
+
+        SubscriptionEmailGroup group = DBAdapter.Instance.GetSubscriptionEmailGroup(SubscriptionInfo.ID);
+        if (group == null || !new SecurityProvider().SubsNIsValid(DBAdapter.Instance.GetSubs0().DateCreated, group))
+        {
+            return;
+        }
+
+        string to = group.Emails;
+        TeamAlertsManager manager = CreateSubscriptionManager(ConfigurationManager.AppSettings["TfsDomain"], ConfigurationManager.AppSettings["TfsUserName"],
+            ConfigurationManager.AppSettings["TfsPassword"], ConfigurationManager.AppSettings["TfsServerUrl"]);
+        if (manager != null)
+        {
+            foreach (string sid in group.ProjectUserGroups.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Identity projectGroup = manager.GroupSecurity.ReadIdentity(SearchFactor.Sid, sid, QueryMembership.Expanded);
+                if (projectGroup == null)
+                {
+                    continue;
+                }
+                foreach (string member in projectGroup.Members)
+                {
+                    Identity identity = manager.GroupSecurity.ReadIdentity(SearchFactor.Sid, member, QueryMembership.None);
+                    if (identity != null && !string.IsNullOrEmpty(identity.MailAddress))
+                    {
+                        to += "," + identity.MailAddress;
+                    }
+                }
+            }
+        }
+
+        SendMail(to, eventDocument.DocumentElement, eventXml);
+    }
+
     private TeamAlertsManager CreateSubscriptionManager(string domain, string userName, string password, string serverName)
     {
         TeamFoundationServer tfs;

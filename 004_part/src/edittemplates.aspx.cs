@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -10,8 +11,25 @@ public partial class _Default : System.Web.UI.Page
 {
     TemplateEditor _te;
 
+    protected CheckBoxList chkFields;
+
     protected void chkFields_SelectedIndexChanged(object sender, EventArgs e)
     {
         ParseAndChangeFields();
+    }
+
+    /// <summary>
+    /// Writes the checked fields into the e-mail template.
+    /// </summary>
+    private void ParseAndChangeFields()
+    {
+        _te = TemplateEditor.ForMailTemplate(Server);
+        List<string> fields = new List<string>();
+        foreach (ListItem item in chkFields.Items)
+        {
+            if (item.Selected)
+                fields.Add(item.Value);
+        }
+        _te.WriteFields(fields);
     }
 }

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using DBAdapter;
 using TeamAlertsLicenseProvider;
 using WorkitemEventSubscriptionTool;
 using System.ComponentModel;
@@ -72,11 +71,11 @@ public class MasterPage : System.Web.UI.MasterPage
     {
         get
         {
-            return (TeamAlertsManager)Session["TFSManager"];
+            return (TeamAlertsManager)Session[StringProtection.StringDecoder.Decode("oOuY+oXH")];
         }
         set 
         {
-            Session["TFSManager"] = value;
+            Session[StringProtection.StringDecoder.Decode("oOuY+oXH")] = value;
         }
     }
     /// <summary>
@@ -88,7 +87,7 @@ public class MasterPage : System.Web.UI.MasterPage
     {
         // The trial countdown starts from the creation date of the record returned by GetSubs0, so
         // that record must exist or the page throws.
-        SubscriptionEmailGroup group = DBAdapter.DBAdapter.Instance.GetSubs0();
+        SubscriptionEmailGroup group = DBAdapter.Instance.GetSubs0();
         TimeSpan days = DateTime.Now.Subtract(group.DateCreated);
        int expDay = 30;
         // The remaining days are 30 minus whole days elapsed. For example, a record created 12

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Profile;
@@ -7,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using WorkitemEventSubscriptionTool;
-using DBAdapter;
 using System.Timers;
 using Microsoft.TeamFoundation.Server;
 using StringProtection;
@@ -158,6 +158,66 @@ public partial class Subscriptions : System.Web.UI.Page, System.Web.SessionState
     }
 
 
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            LoadSubscriptions();
+        }
+    }
+
+    /// <summary>
+    /// The grids' rows: one parsed subscription a subscription.
+    /// </summary>
+    protected List<XPathParser.ParsedSubscription> GetSubscriptionList(Microsoft.TeamFoundation.Server.Subscription[] subscriptions)
+    {
+        List<XPathParser.ParsedSubscription> list = new List<XPathParser.ParsedSubscription>();
+        foreach (Microsoft.TeamFoundation.Server.Subscription subscription in subscriptions)
+        {
+            list.Add(XPathParser.Parse(subscription));
+        }
+        return list;
+    }
+
+    /// <summary>
+    /// The ids of the rows whose select box is checked; a row's id is in its label without an ID.
+    /// </summary>
+    protected int[] GetSubscriptionIdsForGrid(GridView grid)
+    {
+        List<int> ids = new List<int>();
+        foreach (GridViewRow row in grid.Rows)
+        {
+            CheckBox select = row.FindControl(StringDecoder.Decode("kMseG5Pi0YpjJMA=")) as CheckBox;
+            if (select == null || !select.Checked)
+                continue;
+            foreach (TableCell cell in row.Cells)
+            {
+                Label id = cell.Controls.OfType<Label>().FirstOrDefault(label => string.IsNullOrEmpty(label.ID));
+                if (id != null)
+                {
+                    ids.Add(Convert.ToInt32(id.Text));
+                    break;
+                }
+            }
+        }
+        return ids.ToArray();
+    }
+
+    /// <summary>
+    /// Writes the checked fields into the e-mail template.
+    /// </summary>
+    protected void btnSave_Click(object sender, EventArgs e)
+    {
+        editor = TemplateEditor.ForMailTemplate(Server);
+        List<string> fields = new List<string>();
+        foreach (ListItem item in chkFields.Items)
+        {
+            if (item.Selected)
+                fields.Add(item.Value);
+        }
+        editor.WriteFields(fields);
+    }
+
     private void ClearGridView()
     {
         if (TFSManager.Server == null)
@@ -222,7 +282,7 @@ public partial class Subscriptions : System.Web.UI.Page, System.Web.SessionState
     {
         foreach (var item in TFSManager.GroupSecurity.ReadIdentityFromSource(SearchFactor.ServiceApplicationGroup, string.Empty).Members)
         {
-            var identity = TFSManager.GroupSecurity.ReadIdentity(SearchFactor.AccountName, item, QueryMembership.Expanded);
+            var identity = TFSManager.GroupSecurity.ReadIdentity(SearchFactor.Sid, item, QueryMembership.Expanded);
             if (authentication == identity.Domain + StringDecoder.Decode("mw==") + identity.AccountName)
             {
                 return true;

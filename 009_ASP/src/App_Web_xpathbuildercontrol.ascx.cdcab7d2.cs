@@ -460,6 +460,18 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.WebControls.TemplateField @__BuildControl__control43() {
+            System.Web.UI.WebControls.TemplateField __ctrl;
+            __ctrl = new System.Web.UI.WebControls.TemplateField();
+            System.Web.UI.CompiledBindableTemplateBuilder __tmp = new System.Web.UI.CompiledBindableTemplateBuilder(this.@__Control5, null);
+            __ctrl.ItemTemplate = __tmp;
+            __ctrl.HeaderText = "";
+            this.@__BuildControl__control46(__ctrl.HeaderStyle);
+            this.@__BuildControl__control45(__ctrl.ItemStyle);
+            return __ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control49(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
             @__ctrl.BackColor = System.Drawing.Color.White;
         }

@@ -158,6 +158,48 @@ public class DBAdapter
         }
     }
 
+    /// <summary>
+    /// the email group of a subscription, or null when there is none
+    /// </summary>
+    /// <param name="subscriptionId"></param>
+    /// <returns></returns>
+    public SubscriptionEmailGroup GetSubscriptionEmailGroup(int subscriptionId)
+    {
+        SubscriptionEmailGroup subGroup = null;
+        commandCollection.CommandText = "SELECT Id, SubscriptionId, ProjectUserGroups, WorkitemFields, Emails, DateCreated, RH FROM SubscriptionEmailGroup WHERE SubscriptionId = @SubscriptionId";
+        commandCollection.Parameters.Clear();
+        commandCollection.Parameters.Add("@SubscriptionId", SqlDbType.Int).Value = subscriptionId;
+
+        try
+        {
+            dbConnection.Open();
+            using (SqlDataReader reader = commandCollection.ExecuteReader())
+            {
+                if (reader.Read())
+                {
+                    subGroup = new SubscriptionEmailGroup(reader.GetInt32(0), reader.GetInt32(1), reader.GetString(2),
+                        reader.GetString(3), reader.GetString(4), reader.GetDateTime(5), reader.GetString(6));
+                }
+            }
+            dbConnection.Close();
+        }
+        catch (Exception ex)
+        {
+            dbConnection.Close();
+        }
+
+        return subGroup;
+    }
+
+    /// <summary>
+    /// the trial record: the email group with subscription id 0, or null
+    /// </summary>
+    /// <returns></returns>
+    public SubscriptionEmailGroup GetSubs0()
+    {
+        return GetSubscriptionEmailGroup(0);
+    }
+
     public void ReplaceSubscriberSID(int subscriptionID, string sid)
     {
         commandCollection.CommandText = string.Format(StringProtection.StringDecoder.DecodeUtf8(""), EscapeSql(sid), subscriptionID);

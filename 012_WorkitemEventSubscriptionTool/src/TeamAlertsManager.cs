@@ -186,6 +186,18 @@ namespace WorkitemEventSubscriptionTool
             set { userDomain = value; }
         }
 
+        /// <summary>
+        /// Fills the service proxies from the server; Server must be set and authenticated.
+        /// </summary>
+        public void ConnectServer()
+        {
+            this.EventService = (IEventService)this.Server.GetService(typeof(IEventService));
+            this.GroupSecurity = (IGroupSecurityService)this.Server.GetService(typeof(IGroupSecurityService));
+            this.CSSProxy = (ICommonStructureService)this.Server.GetService(typeof(ICommonStructureService));
+            this.RegistrationEntry = (IRegistration)this.Server.GetService(typeof(IRegistration));
+            this.WorkItemStorage = (WorkItemStore)this.Server.GetService(typeof(WorkItemStore));
+        }
+
 
         public class SubscriptionTemplate
         {

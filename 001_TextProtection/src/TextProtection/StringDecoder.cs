@@ -9,7 +9,6 @@ using Microsoft.TeamFoundation.Client;
 using WorkitemEventSubscriptionTool;
 using System.Security.Principal;
 using System.Net.Mail;
-using ManagerLayer;
 using System.Data.SqlClient;
 using System.Xml.Xsl;
 

@@ -128,7 +128,7 @@ namespace ASP {
     }
 }
 
-public class _Default : global::System.Web.UI.Page, global::System.Web.SessionState.IRequiresSessionState {
+public partial class _Default : global::System.Web.UI.Page, global::System.Web.SessionState.IRequiresSessionState {
     
     protected global::System.Web.Profile.DefaultProfile Profile {
         get {

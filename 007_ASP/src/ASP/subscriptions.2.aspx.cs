@@ -16,11 +16,11 @@ namespace ASP
             HyperLink1 = link;
             link.TemplateControl = this;
             link.ApplyStyleSheetSkin(this);
-            link.ID = StringTable.Decoder.Decode("p9bGE2Ujq298QQ==");
-            link.NavigateUrl = StringTable.Decoder.Decode("fayYGobcW5i07UihzvA=");
-            link.Target = StringTable.Decoder.Decode("nPmro//U");
+            link.ID = StringProtection.StringDecoder.Decode("p9bGE2Ujq298QQ==");
+            link.NavigateUrl = StringProtection.StringDecoder.Decode("fayYGobcW5i07UihzvA=");
+            link.Target = StringProtection.StringDecoder.Decode("nPmro//U");
             IParserAccessor parser = link;
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("n8+TfWRLvQ==")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("n8+TfWRLvQ==")));
             return link;
         }
 
@@ -31,9 +31,9 @@ namespace ASP
             btnSave = button;
             button.TemplateControl = this;
             button.ApplyStyleSheetSkin(this);
-            button.ID = StringTable.Decoder.Decode("kdWAHB+iow==");
+            button.ID = StringProtection.StringDecoder.Decode("kdWAHB+iow==");
             button.Height = Unit.Pixel(21);
-            button.ImageUrl = StringTable.Decoder.Decode("");
+            button.ImageUrl = StringProtection.StringDecoder.Decode("");
             button.Click += btnSave_Click;
             return button;
         }
@@ -42,65 +42,65 @@ namespace ASP
         private void BuildUpdatePanel1ContentTemplate(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
             HyperLink link = BuildControlHyperLink1();
             parser.AddParsedSubObject(link);
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
             ImageButton saveButton = BuildControlBtnSave();
             parser.AddParsedSubObject(saveButton);
         }
 
         [DebuggerNonUserCode]
-        private UpdatePanel BuildControlUpdatePanel1()
+        private UpdatePanel __BuildControlUpdatePanel1()
         {
             UpdatePanel panel = new UpdatePanel();
             UpdatePanel1 = panel;
             panel.TemplateControl = this;
             panel.ContentTemplate = new CompiledTemplateBuilder(BuildUpdatePanel1ContentTemplate);
-            panel.ID = StringTable.Decoder.Decode("ote1P93mAl+JUAqX");
+            panel.ID = StringProtection.StringDecoder.Decode("ote1P93mAl+JUAqX");
             return panel;
         }
 
         [DebuggerNonUserCode]
-        private ImageButton BuildControlBtnCopyUpper()
+        private ImageButton __BuildControlImageButton7()
         {
             ImageButton button = new ImageButton();
             btnCopyUpper = button;
             button.TemplateControl = this;
             button.ApplyStyleSheetSkin(this);
-            button.ID = StringTable.Decoder.Decode("kdWALE3sAeB7ibv3");
+            button.ID = StringProtection.StringDecoder.Decode("kdWALE3sAeB7ibv3");
             button.Height = Unit.Pixel(21);
             button.Width = Unit.Pixel(72);
-            button.ImageUrl = StringTable.Decoder.Decode("faxxG6HhbacF9Fw5xfeKOkQuT2VQv8wzTI2Q");
+            button.ImageUrl = StringProtection.StringDecoder.Decode("faxxG6HhbacF9Fw5xfeKOkQuT2VQv8wzTI2Q");
             button.Click += btnCopy_Click;
             return button;
         }
 
         [DebuggerNonUserCode]
-        private ImageButton BuildControlBtnEditUpper()
+        private ImageButton __BuildControlImageButton8()
         {
             ImageButton button = new ImageButton();
             btnEditUpper = button;
             button.TemplateControl = this;
             button.ApplyStyleSheetSkin(this);
-            button.ID = StringTable.Decoder.Decode("");
+            button.ID = StringProtection.StringDecoder.Decode("");
             button.Height = Unit.Pixel(21);
-            button.ImageUrl = StringTable.Decoder.Decode("faxxG6HhbacF9Fw5xfabyhIZ5fhtuA==");
+            button.ImageUrl = StringProtection.StringDecoder.Decode("faxxG6HhbacF9Fw5xfabyhIZ5fhtuA==");
             button.Click += btnEdit_Click;
             return button;
         }
 
         [DebuggerNonUserCode]
-        private ImageButton BuildControlBtnDeleteUpper()
+        private ImageButton __BuildControlImageButton9()
         {
             ImageButton button = new ImageButton();
             btnDeleteUpper = button;
             button.TemplateControl = this;
             button.ApplyStyleSheetSkin(this);
-            button.ID = StringTable.Decoder.Decode("kdWAJUOFQip3ct3v1Uk=");
-            button.OnClientClick = StringTable.Decoder.Decode("");
+            button.ID = StringProtection.StringDecoder.Decode("kdWAJUOFQip3ct3v1Uk=");
+            button.OnClientClick = StringProtection.StringDecoder.Decode("");
             button.Height = Unit.Pixel(21);
-            button.ImageUrl = StringTable.Decoder.Decode("faxxG6HhbacF9Fw5xfeaVnt3ZPOaa7Jh");
+            button.ImageUrl = StringProtection.StringDecoder.Decode("faxxG6HhbacF9Fw5xfeaVnt3ZPOaa7Jh");
             button.Click += btnDelete_Click;
             return button;
         }
@@ -111,11 +111,11 @@ namespace ASP
             CheckBox checkBox = new CheckBox();
             checkBox.TemplateControl = this;
             checkBox.ApplyStyleSheetSkin(this);
-            checkBox.ID = StringTable.Decoder.Decode("kMseG5Pi0YpjAMj2");
+            checkBox.ID = StringProtection.StringDecoder.Decode("kMseG5Pi0YpjAMj2");
             IAttributeAccessor attributes = checkBox;
             attributes.SetAttribute(
-                StringTable.Decoder.Decode("jM1iQvm+rA=="),
-                StringTable.Decoder.Decode("sMvEw9t1mDg2ObczYAe0QRxKpEYzwr9T6SRUzUup8FbctWtYkuZBCX6aIBLMisEof0v3caA="));
+                StringProtection.StringDecoder.Decode("jM1iQvm+rA=="),
+                StringProtection.StringDecoder.Decode("sMvEw9t1mDg2ObczYAe0QRxKpEYzwr9T6SRUzUup8FbctWtYkuZBCX6aIBLMisEof0v3caA="));
             return checkBox;
         }
 
@@ -123,10 +123,10 @@ namespace ASP
         private void BuildSelectColumnHeaderTemplate(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
             CheckBox checkBox = BuildSelectAllCheckBox();
             parser.AddParsedSubObject(checkBox);
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
         }
 
         [DebuggerNonUserCode]
@@ -135,11 +135,11 @@ namespace ASP
             CheckBox checkBox = new CheckBox();
             checkBox.TemplateControl = this;
             checkBox.ApplyStyleSheetSkin(this);
-            checkBox.ID = StringTable.Decoder.Decode("kMseG5Pi0YpjJMA=");
+            checkBox.ID = StringProtection.StringDecoder.Decode("kMseG5Pi0YpjJMA=");
             IAttributeAccessor attributes = checkBox;
             attributes.SetAttribute(
-                StringTable.Decoder.Decode("jM1iQvm+rA=="),
-                StringTable.Decoder.Decode("s85huwCK/nmB1nL4aiRiaYDXI8/5+A=="));
+                StringProtection.StringDecoder.Decode("jM1iQvm+rA=="),
+                StringProtection.StringDecoder.Decode("s85huwCK/nmB1nL4aiRiaYDXI8/5+A=="));
             return checkBox;
         }
 
@@ -147,10 +147,10 @@ namespace ASP
         private void BuildSelectColumnItemTemplate(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
             CheckBox checkBox = BuildSelectItemCheckBox();
             parser.AddParsedSubObject(checkBox);
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
         }
 
         [DebuggerNonUserCode]
@@ -183,7 +183,7 @@ namespace ASP
             Label label = new Label();
             label.TemplateControl = this;
             label.ApplyStyleSheetSkin(this);
-            label.ID = StringTable.Decoder.Decode("");
+            label.ID = StringProtection.StringDecoder.Decode("");
             label.DataBinding += __DataBinding__control67;
             return label;
         }
@@ -200,10 +200,10 @@ namespace ASP
         private void BuildIdColumnItemTemplate(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("6rFles2iRao9svU6LYLlCl0S")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("6rFles2iRao9svU6LYLlCl0S")));
             Label label = BuildIdLabel();
             parser.AddParsedSubObject(label);
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
         }
 
         [DebuggerNonUserCode]
@@ -224,7 +224,7 @@ namespace ASP
         {
             TemplateField field = new TemplateField();
             field.ItemTemplate = new CompiledBindableTemplateBuilder(BuildIdColumnItemTemplate, null);
-            field.HeaderText = StringTable.Decoder.Decode("ptM=");
+            field.HeaderText = StringProtection.StringDecoder.Decode("ptM=");
             field.Visible = false;
             ApplyIdColumnHeaderStyle(field.HeaderStyle);
             ApplyIdColumnItemStyle(field.ItemStyle);
@@ -236,8 +236,8 @@ namespace ASP
         {
             DataBoundLiteralControl literal = new DataBoundLiteralControl(2, 1);
             literal.TemplateControl = this;
-            literal.SetStaticString(0, StringTable.Decoder.Decode("6rFles2iRao9svU6LYLlCkFJk6ckPoijI5D2J3x/snHjfBOYHeCmsOLvphguTS5gKNMzuItan84="));
-            literal.SetStaticString(1, StringTable.Decoder.Decode("1cZASf1M59N6Y3Y9ESnIqRM="));
+            literal.SetStaticString(0, StringProtection.StringDecoder.Decode("6rFles2iRao9svU6LYLlCkFJk6ckPoijI5D2J3x/snHjfBOYHeCmsOLvphguTS5gKNMzuItan84="));
+            literal.SetStaticString(1, StringProtection.StringDecoder.Decode("1cZASf1M59N6Y3Y9ESnIqRM="));
             literal.DataBinding += __DataBind__control72;
             return literal;
         }
@@ -256,7 +256,7 @@ namespace ASP
             Label label = new Label();
             label.TemplateControl = this;
             label.ApplyStyleSheetSkin(this);
-            label.ID = StringTable.Decoder.Decode("i9ewQXEvIyU=");
+            label.ID = StringProtection.StringDecoder.Decode("i9ewQXEvIyU=");
             label.DataBinding += __DataBinding__control73;
             return label;
         }
@@ -276,7 +276,7 @@ namespace ASP
             parser.AddParsedSubObject(literal);
             Label label = BuildTitleLabel();
             parser.AddParsedSubObject(label);
-            parser.AddParsedSubObject(new LiteralControl(StringTable.Decoder.Decode("")));
+            parser.AddParsedSubObject(new LiteralControl(StringProtection.StringDecoder.Decode("")));
         }
 
         [DebuggerNonUserCode]
@@ -297,7 +297,7 @@ namespace ASP
         {
             TemplateField field = new TemplateField();
             field.ItemTemplate = new CompiledBindableTemplateBuilder(BuildTitleColumnItemTemplate, null);
-            field.HeaderText = StringTable.Decoder.Decode("");
+            field.HeaderText = StringProtection.StringDecoder.Decode("");
             field.ItemStyle.Wrap = false;
             field.HeaderStyle.Wrap = false;
             ApplyTitleColumnHeaderStyle(field.HeaderStyle);
@@ -310,8 +310,8 @@ namespace ASP
         {
             DataBoundLiteralControl literal = new DataBoundLiteralControl(2, 1);
             literal.TemplateControl = this;
-            literal.SetStaticString(0, StringTable.Decoder.Decode(""));
-            literal.SetStaticString(1, StringTable.Decoder.Decode(""));
+            literal.SetStaticString(0, StringProtection.StringDecoder.Decode(""));
+            literal.SetStaticString(1, StringProtection.StringDecoder.Decode(""));
             literal.DataBinding += __DataBind__control78;
             return literal;
         }
@@ -349,7 +349,7 @@ namespace ASP
         {
             TemplateField field = new TemplateField();
             field.ItemTemplate = new CompiledBindableTemplateBuilder(BuildProjectColumnItemTemplate, null);
-            field.HeaderText = StringTable.Decoder.Decode("n8+ZiVrvBDYJ86KU");
+            field.HeaderText = StringProtection.StringDecoder.Decode("n8+ZiVrvBDYJ86KU");
             field.ItemStyle.Wrap = false;
             field.HeaderStyle.Wrap = false;
             ApplyProjectColumnHeaderStyle(field.HeaderStyle);
@@ -362,8 +362,8 @@ namespace ASP
         {
             DataBoundLiteralControl literal = new DataBoundLiteralControl(2, 1);
             literal.TemplateControl = this;
-            literal.SetStaticString(0, StringTable.Decoder.Decode("6rFles2iRao9svU6LYLlCl0S"));
-            literal.SetStaticString(1, StringTable.Decoder.Decode("6rFles2iRao9svU6LYLlCg=="));
+            literal.SetStaticString(0, StringProtection.StringDecoder.Decode("6rFles2iRao9svU6LYLlCl0S"));
+            literal.SetStaticString(1, StringProtection.StringDecoder.Decode("6rFles2iRao9svU6LYLlCg=="));
             literal.DataBinding += __DataBind__control83;
             return literal;
         }
@@ -394,6 +394,18 @@ namespace ASP
         {
             style.HorizontalAlign = HorizontalAlign.Left;
             style.VerticalAlign = VerticalAlign.Middle;
+        }
+
+        [DebuggerNonUserCode]
+        private TemplateField BuildWorkItemTypeColumn()
+        {
+            TemplateField field = new TemplateField();
+            field.ItemTemplate = new CompiledBindableTemplateBuilder(BuildWorkItemTypeColumnItemTemplate, null);
+            field.HeaderText = "Work Item Type";
+            field.ItemStyle.Wrap = true;
+            ApplyWorkItemTypeColumnHeaderStyle(field.HeaderStyle);
+            ApplyWorkItemTypeColumnItemStyle(field.ItemStyle);
+            return field;
         }
     }
 }

@@ -8,6 +8,28 @@ namespace ASP {
     ///</summary>
     public partial class subscriptions_aspx : global::Subscriptions, global::System.Web.IHttpHandler {
         
+        private static bool @__initialized;
+
+        private static object 厶;
+
+        private static object 厷;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public subscriptions_aspx() {
+            this.AppRelativeVirtualPath = "~/subscriptions.aspx";
+            if ((global::ASP.subscriptions_aspx.@__initialized == false)) {
+                global::ASP.subscriptions_aspx.厶 = this.ReadStringResource();
+                global::ASP.subscriptions_aspx.厷 = this.GetWrappedFileDependencies(new string[] {
+                            "~/subscriptions.aspx",
+                            global::StringProtection.StringDecoder.Decode("fayVJ5v6x+XnM0reiywn/Yhp7w==")});
+                global::ASP.subscriptions_aspx.@__initialized = true;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void @__BuildControl__control1(global::System.Web.UI.Control @__ctrl) {
+        }
+
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControlTree(subscriptions_aspx @__ctrl) {
             @__ctrl.MasterPageFile = global::StringProtection.StringDecoder.Decode("fayVJ5v6x+XnM0reiywn/Yhp7w==");

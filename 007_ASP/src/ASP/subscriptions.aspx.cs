@@ -8,7 +8,6 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.Caching;
     using Microsoft.TeamFoundation.Framework.Client;
-    using TeamAlertsManager;
     using Microsoft.TeamFoundation;
     using Microsoft.TeamFoundation.Client;
     
@@ -19,7 +18,7 @@ namespace ASP {
         private System.Web.UI.WebControls.TemplateField __BuildControlTemplateField7() {
             System.Web.UI.WebControls.TemplateField ctrl = new System.Web.UI.WebControls.TemplateField();
             ctrl.ItemTemplate = new System.Web.UI.CompiledBindableTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControlTemplateField7_Template_ItemTemplate0), null);
-            ctrl.HeaderText = Localize.getInstance().GetResource("");
+            ctrl.HeaderText = StringProtection.StringDecoder.Decode("");
             ctrl.ItemStyle.Wrap = true;
             this.__BuildControlTemplateField7_HeaderStyle(ctrl.HeaderStyle);
             this.__BuildControlTemplateField7_ItemStyle(ctrl.ItemStyle);
@@ -27,11 +26,53 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void __BuildControlTemplateField7_Template_ItemTemplate0(System.Web.UI.Control __ctrl) {
+            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            __parser.AddParsedSubObject(this.BuildWorkItemTypeLiteral());
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void __BuildControlTemplateField7_HeaderStyle(System.Web.UI.WebControls.TableItemStyle __ctrl) {
+            __ctrl.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Left;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void __BuildControlTemplateField7_ItemStyle(System.Web.UI.WebControls.TableItemStyle __ctrl) {
+            __ctrl.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Left;
+            __ctrl.VerticalAlign = System.Web.UI.WebControls.VerticalAlign.Middle;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.WebControls.TemplateField __BuildControlTemplateField13() {
+            return this.BuildSelectColumn();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.WebControls.TemplateField __BuildControlProjectName() {
+            return this.BuildProjectColumn();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.WebControls.TemplateField __BuildControlTemplateField10() {
+            return this.BuildIdColumn();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.WebControls.TemplateField __BuildControlTemplateField11() {
+            return this.BuildTitleColumn();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.WebControls.TemplateField __BuildControlTemplateField12() {
+            return this.BuildIdColumn();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.DataBoundLiteralControl __BuildControlDataBoundLiteralControl9() {
             System.Web.UI.DataBoundLiteralControl ctrl = new System.Web.UI.DataBoundLiteralControl(2, 1);
             ctrl.TemplateControl = this;
-            ctrl.SetStaticString(0, Localize.getInstance().GetResource(""));
-            ctrl.SetStaticString(1, Localize.getInstance().GetResource(""));
+            ctrl.SetStaticString(0, StringProtection.StringDecoder.Decode(""));
+            ctrl.SetStaticString(1, StringProtection.StringDecoder.Decode(""));
             ctrl.DataBinding += new System.EventHandler(this.__DataBind__control38);
             return ctrl;
         }
@@ -68,7 +109,7 @@ namespace ASP {
         private System.Web.UI.WebControls.TemplateField __BuildControlTemplateField8() {
             System.Web.UI.WebControls.TemplateField ctrl = new System.Web.UI.WebControls.TemplateField();
             ctrl.ItemTemplate = new System.Web.UI.CompiledBindableTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control36), null);
-            ctrl.HeaderText = Localize.getInstance().GetResource("");
+            ctrl.HeaderText = StringProtection.StringDecoder.Decode("");
             ctrl.ItemStyle.Wrap = true;
             this.__BuildControlTemplateField8_HeaderStyle(ctrl.HeaderStyle);
             this.__BuildControlTemplateField8_ItemStyle(ctrl.ItemStyle);
@@ -100,7 +141,7 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.GridView __BuildControlgrdProjectSubscriptions() {
+        private System.Web.UI.WebControls.GridView __BuildControlGridView1() {
             System.Web.UI.WebControls.GridView ctrl = new System.Web.UI.WebControls.GridView();
             this.grdProjectSubscriptions = ctrl;
             
@@ -115,7 +156,7 @@ namespace ASP {
             #line default
             
             #line 336 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("lNmbHFGVqSLXPO/ME2JhEnXnBzFoR9w=");
+            ctrl.ID = StringProtection.StringDecoder.Decode("lNmbHFGVqSLXPO/ME2JhEnXnBzFoR9w=");
             
             #line default
             
@@ -150,7 +191,7 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private dropdownbuttonscontrol_ascx __BuildControldropdownbuttonsControl() {
+        private dropdownbuttonscontrol_ascx __BuildControlDropDownButtons2() {
             dropdownbuttonscontrol_ascx ctrl = new dropdownbuttonscontrol_ascx();
             this.AddProjectSubscriptionControl = ctrl;
             
@@ -160,7 +201,7 @@ namespace ASP {
             #line default
             
             #line 348 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("rsOpIFEN4VrfFPcEmxopSg2/D1nAD/SzEDBFpVs=");
+            ctrl.ID = StringProtection.StringDecoder.Decode("rsOpIFEN4VrfFPcEmxopSg2/D1nAD/SzEDBFpVs=");
             
             #line default
             
@@ -182,7 +223,7 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.ImageButton __BuildControlbtnCopyProject() {
+        private System.Web.UI.WebControls.ImageButton __BuildControlImageButton4() {
             System.Web.UI.WebControls.ImageButton ctrl = new System.Web.UI.WebControls.ImageButton();
             this.btnCopyProject = ctrl;
             
@@ -197,7 +238,7 @@ namespace ASP {
             #line default
             
             #line 364 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("kdWALE3sAd1zaeFCZ2w=");
+            ctrl.ID = StringProtection.StringDecoder.Decode("kdWALE3sAd1zaeFCZ2w=");
             
             #line default
             
@@ -207,7 +248,7 @@ namespace ASP {
             #line default
             
             #line 364 "subscriptions.aspx"
-            ctrl.ImageUrl = Localize.getInstance().GetResource("hsrmgGo2PvVzir7Y54t77eC011pVIPUMKw==");
+            ctrl.ImageUrl = StringProtection.StringDecoder.Decode("hsrmgGo2PvVzir7Y54t77eC011pVIPUMKw==");
             
             #line default
             
@@ -224,7 +265,7 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.ImageButton __BuildControlbtnEditProject() {
+        private System.Web.UI.WebControls.ImageButton __BuildControlImageButton5() {
             System.Web.UI.WebControls.ImageButton ctrl = new System.Web.UI.WebControls.ImageButton();
             this.btnEditProject = ctrl;
             
@@ -239,7 +280,7 @@ namespace ASP {
             #line default
             
             #line 365 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("kdWAJkYfz8tMcGQlrFE=");
+            ctrl.ID = StringProtection.StringDecoder.Decode("kdWAJkYfz8tMcGQlrFE=");
             
             #line default
             
@@ -249,7 +290,7 @@ namespace ASP {
             #line default
             
             #line 365 "subscriptions.aspx"
-            ctrl.ImageUrl = Localize.getInstance().GetResource("hsrmgGo2PvVzir7Z0jl52GxH4lk=");
+            ctrl.ImageUrl = StringProtection.StringDecoder.Decode("hsrmgGo2PvVzir7Z0jl52GxH4lk=");
             
             #line default
             
@@ -261,7 +302,7 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.ImageButton __BuildControlbtnDeleteProject() {
+        private System.Web.UI.WebControls.ImageButton __BuildControlImageButton6() {
             System.Web.UI.WebControls.ImageButton ctrl = new System.Web.UI.WebControls.ImageButton();
             this.btnDeleteProject = ctrl;
             
@@ -276,12 +317,12 @@ namespace ASP {
             #line default
             
             #line 366 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("kdWAJUOFQip3d9HjB3h9Kg==");
+            ctrl.ID = StringProtection.StringDecoder.Decode("kdWAJUOFQip3d9HjB3h9Kg==");
             
             #line default
             
             #line 366 "subscriptions.aspx"
-            ctrl.OnClientClick = Localize.getInstance().GetResource("sMzbE5HD7ngtJTb+10z3naH8");
+            ctrl.OnClientClick = StringProtection.StringDecoder.Decode("sMzbE5HD7ngtJTb+10z3naH8");
             
             #line default
             
@@ -291,7 +332,7 @@ namespace ASP {
             #line default
             
             #line 366 "subscriptions.aspx"
-            ctrl.ImageUrl = Localize.getInstance().GetResource("faxxG6HhbacF9Fw5xfeaVnt3ZPOaa7Jh");
+            ctrl.ImageUrl = StringProtection.StringDecoder.Decode("faxxG6HhbacF9Fw5xfeaVnt3ZPOaa7Jh");
             
             #line default
             
@@ -303,8 +344,8 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControldiv1() {
-            System.Web.UI.HtmlControls.HtmlGenericControl ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl(Localize.getInstance().GetResource("k868"));
+        private System.Web.UI.HtmlControls.HtmlGenericControl __BuildControlGenericControl2() {
+            System.Web.UI.HtmlControls.HtmlGenericControl ctrl = new System.Web.UI.HtmlControls.HtmlGenericControl(StringProtection.StringDecoder.Decode("k868"));
             this.div1 = ctrl;
             
             #line 372 "subscriptions.aspx"
@@ -313,7 +354,7 @@ namespace ASP {
             #line default
             
             #line 372 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("k868Lw==");
+            ctrl.ID = StringProtection.StringDecoder.Decode("k868Lw==");
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(ctrl));
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.CreateResourceBasedLiteralControl(540, 542, true);
@@ -324,117 +365,117 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control71() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("f8/56XrPJA==");
+            ctrl.Value = StringProtection.StringDecoder.Decode("f8/56XrPJA==");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("o+IbTxAIP+uz3PGO");
+            ctrl.Text = StringProtection.StringDecoder.Decode("o+IbTxAIP+uz3PGO");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control72() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("jtHu0Q==");
+            ctrl.Value = StringProtection.StringDecoder.Decode("jtHu0Q==");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("");
+            ctrl.Text = StringProtection.StringDecoder.Decode("");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control73() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("");
+            ctrl.Value = StringProtection.StringDecoder.Decode("");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("rtGOcZB3Rw==");
+            ctrl.Text = StringProtection.StringDecoder.Decode("rtGOcZB3Rw==");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control74() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("geY2");
+            ctrl.Value = StringProtection.StringDecoder.Decode("geY2");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("oebW");
+            ctrl.Text = StringProtection.StringDecoder.Decode("oebW");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control75() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("huOymDM1Uu2M");
+            ctrl.Value = StringProtection.StringDecoder.Decode("huOymDM1Uu2M");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("puNSOBNVMg1s");
+            ctrl.Text = StringProtection.StringDecoder.Decode("puNSOBNVMg1s");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control76() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("jtD4fJh95C4=");
+            ctrl.Value = StringProtection.StringDecoder.Decode("jtD4fJh95C4=");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("rtCYHHidxE40AUc=");
+            ctrl.Text = StringProtection.StringDecoder.Decode("rtCYHHidxE40AUc=");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control77() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("gNfQqOU=");
+            ctrl.Value = StringProtection.StringDecoder.Decode("gNfQqOU=");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("oNdwSMU=");
+            ctrl.Text = StringProtection.StringDecoder.Decode("oNdwSMU=");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control78() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("geYpZ2Hk");
+            ctrl.Value = StringProtection.StringDecoder.Decode("geYpZ2Hk");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("oebJB0EE");
+            ctrl.Text = StringProtection.StringDecoder.Decode("oebJB0EE");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control79() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("kMsoHnM2f997");
+            ctrl.Value = StringProtection.StringDecoder.Decode("kMsoHnM2f997");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("");
+            ctrl.Text = StringProtection.StringDecoder.Decode("");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control80() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("kNFAO9pNAdcX");
+            ctrl.Value = StringProtection.StringDecoder.Decode("kNFAO9pNAdcX");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("");
+            ctrl.Text = StringProtection.StringDecoder.Decode("");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control81() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("");
+            ctrl.Value = StringProtection.StringDecoder.Decode("");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("");
+            ctrl.Text = StringProtection.StringDecoder.Decode("");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control82() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("kNFAO9pNAdYSEw==");
+            ctrl.Value = StringProtection.StringDecoder.Decode("kNFAO9pNAdYSEw==");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("");
+            ctrl.Text = StringProtection.StringDecoder.Decode("");
             return ctrl;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.ListItem __BuildControl__control83() {
             System.Web.UI.WebControls.ListItem ctrl = new System.Web.UI.WebControls.ListItem();
-            ctrl.Value = Localize.getInstance().GetResource("");
+            ctrl.Value = StringProtection.StringDecoder.Decode("");
             ctrl.Selected = true;
-            ctrl.Text = Localize.getInstance().GetResource("");
+            ctrl.Text = StringProtection.StringDecoder.Decode("");
             return ctrl;
         }
         
@@ -469,7 +510,7 @@ namespace ASP {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.CheckBoxList __BuildControlControlchkFields() {
+        private System.Web.UI.WebControls.CheckBoxList __BuildControlCheckBoxList1() {
             System.Web.UI.WebControls.CheckBoxList ctrl = new System.Web.UI.WebControls.CheckBoxList();
             this.chkFields = ctrl;
             
@@ -484,7 +525,7 @@ namespace ASP {
             #line default
             
             #line 376 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("");
+            ctrl.ID = StringProtection.StringDecoder.Decode("");
             
             #line default
             
@@ -517,7 +558,7 @@ namespace ASP {
             #line default
             
             #line 35 "subscriptions.aspx"
-            ctrl.ID = Localize.getInstance().GetResource("oOB/Brg+QCfwGYwQiVo=");
+            ctrl.ID = StringProtection.StringDecoder.Decode("oOB/Brg+QCfwGYwQiVo=");
             return ctrl;
         }
     }

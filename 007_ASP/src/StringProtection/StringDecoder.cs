@@ -23,7 +23,7 @@ using System.Web.ApplicationServices;
 
 
 namespace StringProtection {
-	internal class StringDecoder {
+	internal partial class StringDecoder {
 		///	<summary>	
 		///	Performs simple string decoding from Base64 string.	
 		///	</summary>	

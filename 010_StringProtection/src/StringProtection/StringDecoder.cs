@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 namespace StringProtection {
-	class StringDecoder {
+	partial class StringDecoder {
 
 		public static string ShiftDecode(string str) {
 			if (str == null || str.Length == 0) return str;

@@ -50,6 +50,46 @@ namespace TeamAlertsLicenseProvider
 			return md5(兩(StringCipher.DecodeUtf8(""), StringCipher.DecodeUtf8(""))) + md5(兩(StringCipher.DecodeUtf8(""), StringCipher.DecodeUtf8("")));
 		}
 
+		/// <summary>
+		/// Reads the licence file where the registration page tells the user to put it and gives a
+		/// licence when its key is valid, or null (an exception when allowExceptions asks for one).
+		/// </summary>
+		public override License GetLicense(LicenseContext context, System.Type type, object instance, bool allowExceptions)
+		{
+			string vdir = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath ?? System.AppDomain.CurrentDomain.BaseDirectory;
+			string path = System.IO.Path.Combine(vdir, StringCipher.DecodeUtf8("q85ZPzxXUg=="));
+			string key = System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path).Trim() : null;
+			if (IsKeyValid(key))
+				return new TeamAlertsLicense(key);
+			if (allowExceptions)
+				throw new LicenseException(type, instance);
+			return null;
+		}
+
+		/// <summary>
+		/// This machine's identity string: the given property of the first instance of the given
+		/// management class, or an empty string when the query fails.
+		/// </summary>
+		private string 兩(string className, string propertyName)
+		{
+			try
+			{
+				using (ManagementClass managementClass = new ManagementClass(className))
+				{
+					foreach (ManagementObject managementObject in managementClass.GetInstances())
+					{
+						object value = managementObject[propertyName];
+						if (value != null)
+							return value.ToString();
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			return string.Empty;
+		}
+
 		private string md5(string inputString)
 		{
 			MD5CryptoServiceProvider x = new MD5CryptoServiceProvider();
