@@ -180,24 +180,18 @@ public partial class Subscriptions : System.Web.UI.Page, System.Web.SessionState
     }
 
     /// <summary>
-    /// The ids of the rows whose select box is checked; a row's id is in its label without an ID.
+    /// The ids of the rows whose select box is checked; a row's id is the label of its id column.
     /// </summary>
     protected int[] GetSubscriptionIdsForGrid(GridView grid)
     {
         List<int> ids = new List<int>();
+        int idColumn = grid.Columns.Cast<DataControlField>().ToList().FindIndex(column => column.HeaderText == StringDecoder.Decode("ptM="));
         foreach (GridViewRow row in grid.Rows)
         {
             CheckBox select = row.FindControl(StringDecoder.Decode("kMseG5Pi0YpjJMA=")) as CheckBox;
-            if (select == null || !select.Checked)
-                continue;
-            foreach (TableCell cell in row.Cells)
+            if (select != null && select.Checked)
             {
-                Label id = cell.Controls.OfType<Label>().FirstOrDefault(label => string.IsNullOrEmpty(label.ID));
-                if (id != null)
-                {
-                    ids.Add(Convert.ToInt32(id.Text));
-                    break;
-                }
+                ids.Add(Convert.ToInt32(row.Cells[idColumn].Controls.OfType<Label>().First().Text));
             }
         }
         return ids.ToArray();
