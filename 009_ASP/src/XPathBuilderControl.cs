@@ -70,7 +70,7 @@ public class XPathBuilderControl : UserControl
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!IsPostBack && ddlProject.Items.Count == 0)
+        if (!IsPostBack && ViewState["Rows"] == null)
             LoadExpression(string.Empty);
     }
 

@@ -22,6 +22,8 @@ namespace ASP {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control1(global::System.Web.UI.Control @__ctrl) {
+            global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
+            @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl(global::StringCodec.Codec.Decode(@"6rE=")));
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
