@@ -11,10 +11,7 @@ public class CreateSubscriptionTests
         protected override void OnPreInit(EventArgs e)
         {
             base.OnPreInit(e);
-            MasterPageFile = null;
-            HtmlForm form = new HtmlForm();
-            Controls.Add(form);
-            StandIn.Invoke(typeof(ASP.createsubscription_aspx), this, "__BuildControl__control2", form);
+            StandIn.ContentWithoutMaster(this, typeof(ASP.createsubscription_aspx));
         }
 
         public ASP.xpathbuildercontrol_ascx Builder { get { return xpathBuilder; } }

@@ -65,6 +65,15 @@ internal class StandIn : IDisposable
         }
     }
 
+    /// <summary>Builds a page's content straight into a form, without the master page.</summary>
+    public static void ContentWithoutMaster(Page page, Type type)
+    {
+        page.MasterPageFile = null;
+        System.Web.UI.HtmlControls.HtmlForm form = new System.Web.UI.HtmlControls.HtmlForm();
+        page.Controls.Add(form);
+        Invoke(type, page, "__BuildControl__control2", form);
+    }
+
     /// <summary>Calls a non-public method that the given type declares.</summary>
     public static object Invoke(Type type, object target, string method, params object[] arguments)
     {

@@ -13,10 +13,7 @@ public class SubscriptionsPageTests
         protected override void OnPreInit(EventArgs e)
         {
             base.OnPreInit(e);
-            MasterPageFile = null;
-            HtmlForm form = new HtmlForm();
-            Controls.Add(form);
-            StandIn.Invoke(typeof(ASP.subscriptions_aspx), this, "__BuildControl__control2", form);
+            StandIn.ContentWithoutMaster(this, typeof(ASP.subscriptions_aspx));
         }
 
         public GridView MySubscriptions { get { return grdMySubscriptions; } }
