@@ -6,6 +6,11 @@ using Xunit;
 
 public class LicenceTests
 {
+    public LicenceTests()
+    {
+        StandIn.Host();
+    }
+
     private class Provider : TeamAlertsLicFileProvider
     {
         public bool Accepts(string key) { return IsKeyValid(key); }

@@ -25,6 +25,11 @@ internal class StandIn : IDisposable
         AppDomain.CurrentDomain.SetData(".hostingInstallDir", Path.GetDirectoryName(typeof(object).Assembly.Location));
     }
 
+    /// <summary>Runs the static constructor before anything else touches System.Web.</summary>
+    public static void Host()
+    {
+    }
+
     public StandIn()
     {
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tfs-standin.xml"), DataFile);
