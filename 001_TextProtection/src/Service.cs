@@ -34,11 +34,8 @@ public class Service : System.Web.Services.WebService
     [WebMethod]
     public void Notify(string eventXml, string tfsIdentityXml, SubscriptionInfo SubscriptionInfo)
     {
-        XmlReaderSettings readerSettings = new XmlReaderSettings();
-        readerSettings.DtdProcessing = DtdProcessing.Prohibit;
-        readerSettings.XmlResolver = null;
         XmlDocument eventDocument = new XmlDocument();
-        eventDocument.Load(XmlReader.Create(new StringReader(eventXml), readerSettings));
+        eventDocument.Load(XmlReader.Create(new StringReader(eventXml), CreateReaderSettings()));
 
         SubscriptionEmailGroup group = DBAdapter.Instance.GetSubscriptionEmailGroup(SubscriptionInfo.ID);
         if (group == null || !new SecurityProvider().SubsNIsValid(DBAdapter.Instance.GetSubs0().DateCreated, group))
@@ -110,17 +107,24 @@ public class Service : System.Web.Services.WebService
 
         transform.Load(Server.MapPath(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("S0Y6fk9BLy8x50RCcENC")]));
 
-        XmlReaderSettings readerSettings = new XmlReaderSettings();
-        readerSettings.DtdProcessing = DtdProcessing.Prohibit;
-        readerSettings.XmlResolver = null;
-
-        XPathDocument document = new XPathDocument(XmlReader.Create(new StringReader(eventXml), readerSettings));
+        XPathDocument document = new XPathDocument(XmlReader.Create(new StringReader(eventXml), CreateReaderSettings()));
 
         MemoryStream output = new MemoryStream();
 
         transform.Transform(document, new XmlTextWriter(output, System.Text.Encoding.UTF8));
 
         return System.Text.Encoding.UTF8.GetString(output.ToArray());
+    }
+
+    /// <summary>
+    /// Reads event XML without DTDs or external resources.
+    /// </summary>
+    private static XmlReaderSettings CreateReaderSettings()
+    {
+        XmlReaderSettings readerSettings = new XmlReaderSettings();
+        readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+        readerSettings.XmlResolver = null;
+        return readerSettings;
     }
 
     private MailMessage CreateMailMessage(MailAddress to, XmlElement eventData, string eventXml)

@@ -27,14 +27,6 @@ namespace TeamAlertsSecurityProvider
         {
             HashAlgorithm alg = new MD5CryptoServiceProvider();
 
-            byte[] hash = GetHash(alg, bytes);
-
-            byte[] key = new byte[8];
-            byte[] iv = new byte[8];
-
-            Array.Copy(hash, 0, key, 0, key.Length);
-            Array.Copy(hash, key.Length, iv, 0, iv.Length);
-
             byte[] entrophyHash = GetHash(alg, entropy);
 
             byte[] entrohyC = new byte[entropy.Length + entrophyHash.Length];
@@ -42,7 +34,7 @@ namespace TeamAlertsSecurityProvider
             Array.Copy(entropy, 0, entrohyC, 0, entropy.Length);
             Array.Copy(entrophyHash, 0, entrohyC, entropy.Length, entrophyHash.Length);
 
-            SymmetricAlgorithm crypto = GetTestCrypto(key, iv);
+            SymmetricAlgorithm crypto = GetKeyedCrypto(alg, bytes);
 
             byte[] enc = EncryptBytes(crypto, entrohyC);
 

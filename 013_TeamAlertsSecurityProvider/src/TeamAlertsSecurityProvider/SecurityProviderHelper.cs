@@ -19,16 +19,10 @@ namespace TeamAlertsSecurityProvider
         public int CompareLicenseData(byte[] d0, byte[] dl, byte[] rh)
         {
             HashAlgorithm alg = new MD5CryptoServiceProvider();
-            byte[] hash = GetHash(alg, d0);
-            byte[] key = new byte[8];
-            byte[] iv = new byte[8];
-            Array.Copy(hash, 0, key, 0, key.Length);
-            Array.Copy(hash, key.Length, iv, 0, iv.Length);
-
             byte[] plain;
             try
             {
-                plain = Transform(GetTestCrypto(key, iv).CreateDecryptor(), rh);
+                plain = Transform(GetKeyedCrypto(alg, d0).CreateDecryptor(), rh);
             }
             catch (CryptographicException)
             {
@@ -51,6 +45,19 @@ namespace TeamAlertsSecurityProvider
             DateTime storedDate = DateTime.FromBinary(BitConverter.ToInt64(stored, 0));
             DateTime dateL = DateTime.FromBinary(BitConverter.ToInt64(dl, 0));
             return dateL < storedDate ? -1 : 0;
+        }
+
+        /// <summary>
+        /// The cipher whose key and IV are the two halves of the hash of bytes.
+        /// </summary>
+        private SymmetricAlgorithm GetKeyedCrypto(HashAlgorithm alg, byte[] bytes)
+        {
+            byte[] hash = GetHash(alg, bytes);
+            byte[] key = new byte[8];
+            byte[] iv = new byte[8];
+            Array.Copy(hash, 0, key, 0, key.Length);
+            Array.Copy(hash, key.Length, iv, 0, iv.Length);
+            return GetTestCrypto(key, iv);
         }
 
         private static byte[] Transform(ICryptoTransform transform, byte[] data)
