@@ -22,6 +22,16 @@ public class SubscriptionsPageTests
         public int[] CheckedIds(GridView grid) { return GetSubscriptionIdsForGrid(grid); }
     }
 
+    private class Buttons : ASP.dropdownbuttonscontrol_ascx
+    {
+        public void ClickAll()
+        {
+            btnAdd_Click(this, EventArgs.Empty);
+            btnAddCustom_Click(this, EventArgs.Empty);
+            btnAddPreset_Click(this, EventArgs.Empty);
+        }
+    }
+
     private static CheckBox SelectBox(GridViewRow row)
     {
         return (CheckBox)row.FindControl(StringProtection.StringDecoder.Decode("kMseG5Pi0YpjJMA="));
@@ -64,6 +74,21 @@ public class SubscriptionsPageTests
             Assert.True(page.ProjectPart.Visible);
             Assert.Equal(1, page.ProjectSubscriptions.Rows.Count);
             Assert.Equal(1, page.MySubscriptions.Rows.Count);
+        }
+    }
+
+    [Fact]
+    public void AButtonThatTheHostDoesNotHandleDoesNothing()
+    {
+        using (new StandIn())
+        {
+            Buttons buttons = new Buttons();
+            int added = 0;
+            buttons.AddClicked += delegate { added++; };
+
+            buttons.ClickAll();
+
+            Assert.Equal(1, added);
         }
     }
 }

@@ -92,7 +92,7 @@ public class Service : System.Web.Services.WebService
 
         subscriptionManager.UserDomain = tfs.AuthenticatedUserIdentity.Domain;
 
-        subscriptionManager.UserDomain = tfs.AuthenticatedUserIdentity.AccountName;
+        subscriptionManager.UserName = tfs.AuthenticatedUserIdentity.AccountName;
 
         subscriptionManager.ConnectServer();
 
@@ -162,19 +162,22 @@ public class Service : System.Web.Services.WebService
 
         toList = validEmail.ToArray();
 
-        SmtpClient smtp = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("W4Ghzz4YXF7aKHxgWw==")]);
-
-        if (!string.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]))
+        using (SmtpClient smtp = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("W4Ghzz4YXF7aKHxgWw==")]))
         {
-            smtp.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywUAHJk=")],
-                System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]);
-        }
+            if (!string.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]))
+            {
+                smtp.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywUAHJk=")],
+                    System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]);
+            }
 
 
-        for (int i = 0; i < toList.Length; i++)
-        {
-            MailMessage message = CreateMailMessage(new MailAddress(toList[i]), eventData, eventXml);
-            smtp.Send(message);
+            for (int i = 0; i < toList.Length; i++)
+            {
+                using (MailMessage message = CreateMailMessage(new MailAddress(toList[i]), eventData, eventXml))
+                {
+                    smtp.Send(message);
+                }
+            }
         }
     }
 

@@ -44,16 +44,19 @@ public class DropDownButtonsControl : UserControl
 
     protected void btnAdd_Click(object sender, EventArgs e)
     {
-        AddClicked(sender, e);
+        if (AddClicked != null)
+            AddClicked(sender, e);
     }
     protected void btnAddCustom_Click(object sender, EventArgs e)
     {
-        AddCustomClicked(sender, e);
+        if (AddCustomClicked != null)
+            AddCustomClicked(sender, e);
     }
 
     protected void btnAddPreset_Click(object sender, EventArgs e)
     {
-        AddPresetClicked(sender, e);
+        if (AddPresetClicked != null)
+            AddPresetClicked(sender, e);
     }
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Configuration;
+using System.Runtime.CompilerServices;
 
 public class DBAdapter
 {
@@ -10,7 +11,7 @@ public class DBAdapter
     SqlCommand commandCollection;
     SqlConnectionStringBuilder dbConStr = new SqlConnectionStringBuilder();
 
-    //Singleton class
+    //Singleton class: its methods share the connection and command, so they run one at a time
     static DBAdapter instance = new DBAdapter();
 
     public static DBAdapter Instance
@@ -69,6 +70,7 @@ public class DBAdapter
     /// <param name="deliveryType"></param>
     /// <param name="address"></param>
     /// <param name="classification"></param>
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void UpdateSubscription(int id, string eventType, string expression, 
         string subscriber, string schedule, string deliveryType, string address, string classification)
     {
@@ -85,6 +87,7 @@ public class DBAdapter
         catch (Exception ex)
         {
             dbConnection.Close();
+            throw new Exception(ex.Message, ex);
         }
     }
 
@@ -93,6 +96,7 @@ public class DBAdapter
     /// </summary>
     /// <param name="subGroups"></param>
     /// <returns></returns>
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public SubscriptionEmailGroup AddSubscriptionEmailGroup(SubscriptionEmailGroup subGroups)
     {
         SubscriptionEmailGroup subGroup = null;
@@ -120,6 +124,7 @@ public class DBAdapter
         return subGroup;
     }
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void UpdateSubscriptionEmailGroup(SubscriptionEmailGroup subGroups)
     {
         commandCollection.CommandText = StringProtection.StringDecoder.DecodeUtf8("");
@@ -139,9 +144,11 @@ public class DBAdapter
             dbConnection.Close();
 		} catch (Exception ex) {
 			dbConnection.Close();
+			throw new Exception(ex.Message, ex);
 		}
     }
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveSubscriptionEmailGroup(int subscriptionId)
     {
         commandCollection.CommandText = StringProtection.StringDecoder.DecodeUtf8("") + subscriptionId;
@@ -163,6 +170,7 @@ public class DBAdapter
     /// </summary>
     /// <param name="subscriptionId"></param>
     /// <returns></returns>
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public SubscriptionEmailGroup GetSubscriptionEmailGroup(int subscriptionId)
     {
         SubscriptionEmailGroup subGroup = null;
@@ -200,6 +208,7 @@ public class DBAdapter
         return GetSubscriptionEmailGroup(0);
     }
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void ReplaceSubscriberSID(int subscriptionID, string sid)
     {
         commandCollection.CommandText = string.Format(StringProtection.StringDecoder.DecodeUtf8(""), EscapeSql(sid), subscriptionID);
@@ -213,6 +222,7 @@ public class DBAdapter
         catch (Exception ex)
         {
             dbConnection.Close();
+            throw new Exception(ex.Message, ex);
         }
     }
     

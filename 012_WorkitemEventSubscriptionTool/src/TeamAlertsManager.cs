@@ -92,6 +92,7 @@ namespace WorkitemEventSubscriptionTool
         private IRegistration mvarRegistrationEntryProxy = default(IRegistration);
         private WorkItemStore mvarWorkItemStorage = default(WorkItemStore);
         private string userDomain;
+        private string userName;
         private bool mvarIsElevatedSession = false;
 
         /// <summary>
@@ -184,6 +185,12 @@ namespace WorkitemEventSubscriptionTool
         {
             get { return userDomain; }
             set { userDomain = value; }
+        }
+
+        public string UserName
+        {
+            get { return userName; }
+            set { userName = value; }
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ namespace ASP {
             TeamAlertsManager manager = new TeamAlertsManager();
             manager.Server = tfs;
             manager.UserDomain = tfs.AuthenticatedUserIdentity.Domain;
+            manager.UserName = tfs.AuthenticatedUserIdentity.AccountName;
             manager.ConnectServer();
             this.Session[global::StringProtection.StringDecoder.Decode("oOuY+oXH")] = manager;
         }
