@@ -12,7 +12,7 @@ if ! command -v fastcgi-mono-server4 >/dev/null || ! command -v nginx >/dev/null
     apt-get update
     DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete mono-fastcgi-server4 nginx-light
 fi
-if [ ! -f bin/TFSWorkItemEventTool.dll ] || [ -n "$(find 0*/src stubs -newer bin/TFSWorkItemEventTool.dll -name '*.cs' -print -quit)" ]; then
+if [ ! -f bin/TFSWorkItemEventTool.dll ] || [ -n "$(find . -name '*.cs' -not -path './tests/*' -not -path '*/obj/*' -newer bin/TFSWorkItemEventTool.dll -print -quit)" ]; then
     dotnet build TFSWorkItemEventTool.csproj
 fi
 
