@@ -5,7 +5,7 @@ namespace ASP {
         
         private static bool @__initialized;
         
-        private static object @__stringResource;
+        private static object @__fileDependencies;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public error_aspx() {
@@ -17,14 +17,14 @@ namespace ASP {
                 dependencies[1] = global::StringCodec.Codec.Decode(@"fayVJ5v6x+XnM0reiywn/Yhp7w==");
                 dependencies[2] = global::StringCodec.Codec.Decode(@"");
                 dependencies[3] = global::StringCodec.Codec.Decode(@"");
-                global::ASP.error_aspx.@__stringResource = this.GetWrappedFileDependencies(dependencies);
+                global::ASP.error_aspx.@__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 global::ASP.error_aspx.@__initialized = true;
             }
             this.Server.ScriptTimeout = 30000000;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void @__Render__控件(global::System.Web.UI.Control @__ctrl) {
+        private void @__BuildControl__control1(global::System.Web.UI.Control @__ctrl) {
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             string @__tmpStr;
             global::System.Web.UI.LiteralControl @__tmpLit;
@@ -97,7 +97,7 @@ namespace ASP {
             @__ctrl.MasterPageFile = global::StringCodec.Codec.Decode(@"fayVJ5v6x+XnM0reiywn/Yhp7w==");
             @__ctrl.Title = global::StringCodec.Codec.Decode(@"");
             this.InitializeCulture();
-            this.AddContentTemplate(global::StringCodec.Codec.Decode(@"h9JPYg=="), new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__Render__控件)));
+            this.AddContentTemplate(global::StringCodec.Codec.Decode(@"h9JPYg=="), new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control1)));
             this.AddContentTemplate(global::StringCodec.Codec.Decode(@"sMzbBalBX0yz99ZepeJMDNLOhQ=="), new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control2)));
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             string @__tmpStr = global::StringCodec.Codec.Decode(@"6rE=");
@@ -112,7 +112,7 @@ namespace ASP {
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.@__BuildControlTree(this);
-            this.AddWrappedFileDependencies(global::ASP.error_aspx.@__stringResource);
+            this.AddWrappedFileDependencies(global::ASP.error_aspx.@__fileDependencies);
             this.Request.ValidateInput();
         }
         
@@ -125,56 +125,5 @@ namespace ASP {
         public override void ProcessRequest(global::System.Web.HttpContext context) {
             base.ProcessRequest(context);
         }
-    }
-}
-
-public partial class _Default : global::System.Web.UI.Page, global::System.Web.SessionState.IRequiresSessionState {
-    
-    protected global::System.Web.Profile.DefaultProfile Profile {
-        get {
-            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
-        }
-    }
-    
-    protected System.Web.UI.WebControls.Label lblError;
-    
-    protected System.Web.UI.WebControls.ImageButton btnOK;
-    
-    protected global::ASP.global_asax ApplicationInstance {
-        get {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
-        }
-    }
-
-    int errorCode = -1;
-
-    protected void Page_Load(object sender, global::System.EventArgs e) {
-        bool i = global::System.Int32.TryParse(Request.QueryString[global::StringCodec.Codec.Decode(@"")], out errorCode);
-
-        if (!i)
-        {
-            return;
-        }
-
-        switch (errorCode)
-        {
-            case 0:
-                lblError.Text = global::StringCodec.Codec.Decode(@"1顽6");
-                return;
-
-            case 1:
-                lblError.Text = global::StringCodec.Codec.Decode(@"1顽6I");
-                return;
-
-            case 2:
-                lblError.Text = global::StringCodec.Codec.Decode(@"1顽6J");
-                return;
-        }
-
-        lblError.Text = global::StringCodec.Codec.Decode(@"1顽6诈景扌i枅秠竗筒篪绒緌羀腴褸谹娸教怴愎恔悃扅扈敺卡划划划划");
-    }
-
-    protected void btnOK_Click(object sender, global::System.EventArgs e) {
-        Response.Redirect(global::StringCodec.Codec.Decode(@"fb1vUh3wixAjCTUzmiVOaFkobcE="));
     }
 }

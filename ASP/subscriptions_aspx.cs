@@ -10,16 +10,16 @@ namespace ASP {
         
         private static bool @__initialized;
 
-        private static object 厶;
+        private static object @__stringResource;
 
-        private static object 厷;
+        private static object @__fileDependencies;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public subscriptions_aspx() {
             this.AppRelativeVirtualPath = "~/subscriptions.aspx";
             if ((global::ASP.subscriptions_aspx.@__initialized == false)) {
-                global::ASP.subscriptions_aspx.厶 = this.ReadStringResource();
-                global::ASP.subscriptions_aspx.厷 = this.GetWrappedFileDependencies(new string[] {
+                global::ASP.subscriptions_aspx.@__stringResource = this.ReadStringResource();
+                global::ASP.subscriptions_aspx.@__fileDependencies = this.GetWrappedFileDependencies(new string[] {
                             "~/subscriptions.aspx",
                             global::StringProtection.StringDecoder.Decode("fayVJ5v6x+XnM0reiywn/Yhp7w==")});
                 global::ASP.subscriptions_aspx.@__initialized = true;
@@ -47,9 +47,9 @@ namespace ASP {
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            this.SetStringResourcePointer(厶, 0);
+            this.SetStringResourcePointer(@__stringResource, 0);
             this.@__BuildControlTree(this);
-            this.AddWrappedFileDependencies(厷);
+            this.AddWrappedFileDependencies(@__fileDependencies);
             this.Request.ValidateInput();
         }
         

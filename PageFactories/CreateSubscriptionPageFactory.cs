@@ -1,4 +1,4 @@
-namespace PageFactory
+namespace PageFactories
 {
     internal class CreateSubscriptionPageFactory
     {

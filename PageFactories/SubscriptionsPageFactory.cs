@@ -13,8 +13,7 @@ namespace PageFactories {
         }
         
         private static object CreatePage() {
-            ASP.subscriptions_aspx @__o = new ASP.subscriptions_aspx();
-            return @__o;
+            return new ASP.subscriptions_aspx();
         }
     }
 }
