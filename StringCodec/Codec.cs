@@ -17,20 +17,20 @@ namespace StringCodec
 		{
 			try
 			{
-				uint ik = ((uint)591983395);
-				uint ime = ((uint)1916441025);
+				uint key1 = 591983395u;
+				uint key2 = 1916441025u;
 				Byte[] b = Convert.FromBase64String(str);
-				byte bKey = 19;
+				byte previous = 19;
 
 				for (int i = 0; i < b.Length; i++)
 				{
-					ik = (ik * (uint)4343255 + bKey + (uint)5235457) % (uint)4294967294;
-					ime = (ime * (uint)5354354 + bKey + (uint)22646641) % (uint)4294967294;
-					b[i] = (byte)((byte)b[i] - (byte)ime);
-					b[i] = (byte)((byte)b[i] ^ (byte)ik);
-					bKey = b[i];
+					key1 = (key1 * 4343255u + previous + 5235457u) % 4294967294u;
+					key2 = (key2 * 5354354u + previous + 22646641u) % 4294967294u;
+					b[i] = (byte)(b[i] - (byte)key2);
+					b[i] = (byte)(b[i] ^ (byte)key1);
+					previous = b[i];
 				}
-				return (Encoding.Unicode.GetString(b));
+				return Encoding.Unicode.GetString(b);
 			}
 			catch
 			{
@@ -42,20 +42,20 @@ namespace StringCodec
 		{
 			try
 			{
-				uint ik = 591983395u;
-				uint ime = 1916441025u;
+				uint key1 = 591983395u;
+				uint key2 = 1916441025u;
 				Byte[] b = Convert.FromBase64String(str);
-				byte bKey = 19;
+				byte previous = 19;
 
 				for (int i = 0; i < b.Length; i++)
 				{
-					ik = (ik * 4343255u + bKey + 5235457u) % 4294967294u;
-					ime = (ime * 5354354u + bKey + 22646641u) % 4294967294u;
-					b[i] = (byte)((byte)b[i] - (byte)ime);
-					b[i] = (byte)((byte)b[i] ^ (byte)ik);
-					bKey = b[i];
+					key1 = (key1 * 4343255u + previous + 5235457u) % 4294967294u;
+					key2 = (key2 * 5354354u + previous + 22646641u) % 4294967294u;
+					b[i] = (byte)(b[i] - (byte)key2);
+					b[i] = (byte)(b[i] ^ (byte)key1);
+					previous = b[i];
 				}
-				return (Encoding.UTF8.GetString(b));
+				return Encoding.UTF8.GetString(b);
 			}
 			catch
 			{

@@ -34,27 +34,27 @@ namespace StringCoding
             // Any failure, including null or non-Base64 input, returns null instead of throwing.
             try
             {
-                UInt32 加密匙 = 591983395;
-                UInt32 密码 = 0x72712F81;
+                UInt32 key1 = 591983395;
+                UInt32 key2 = 0x72712F81;
 
-                byte[] bf = Convert.FromBase64String(str);
+                byte[] bytes = Convert.FromBase64String(str);
 
-                byte qz = 0x13;
+                byte previous = 0x13;
 
-                for (int i = 0; i < bf.Length; i++)
+                for (int i = 0; i < bytes.Length; i++)
                 {
                     // Both keys advance once per byte and are fed the previously decoded byte.
                     // Decoding must therefore run from the start in order, and one wrong byte
                     // garbles everything after it.
-                    加密匙 = (加密匙 * 4343255 + qz + 5235457) % 4294967294;
-                    密码 = (密码 * 5354354 + qz + 22646641) % 4294967294;
+                    key1 = (key1 * 4343255 + previous + 5235457) % 4294967294;
+                    key2 = (key2 * 5354354 + previous + 22646641) % 4294967294;
 
-                    bf[i] = (byte)(bf[i] - (byte)密码);
-                    bf[i] = (byte)(bf[i] ^ 加密匙);
-                    qz = bf[i];
+                    bytes[i] = (byte)(bytes[i] - (byte)key2);
+                    bytes[i] = (byte)(bytes[i] ^ key1);
+                    previous = bytes[i];
                 }
 
-                return Encoding.Unicode.GetString(bf);
+                return Encoding.Unicode.GetString(bytes);
             }
             catch
             {
@@ -74,23 +74,23 @@ namespace StringCoding
         {
             try
             {
-                UInt32 加密匙 = 591983395;
-                UInt32 密码 = 0x72712F81;
+                UInt32 key1 = 591983395;
+                UInt32 key2 = 0x72712F81;
 
-                byte[] bf = Convert.FromBase64String(str);
-                byte qz = 0x13;
+                byte[] bytes = Convert.FromBase64String(str);
+                byte previous = 0x13;
 
-                for (int i = 0; i < bf.Length; i++)
+                for (int i = 0; i < bytes.Length; i++)
                 {
-                    加密匙 = (加密匙 * 4343255 + qz + 5235457) % 4294967294;
-                    密码 = (密码 * 5354354 + qz + 22646641) % 4294967294;
+                    key1 = (key1 * 4343255 + previous + 5235457) % 4294967294;
+                    key2 = (key2 * 5354354 + previous + 22646641) % 4294967294;
 
-                    bf[i] = (byte)(bf[i] - (byte)密码);
-                    bf[i] = (byte)(bf[i] ^ 加密匙);
-                    qz = bf[i];
+                    bytes[i] = (byte)(bytes[i] - (byte)key2);
+                    bytes[i] = (byte)(bytes[i] ^ key1);
+                    previous = bytes[i];
                 }
 
-                return Encoding.UTF8.GetString(bf);
+                return Encoding.UTF8.GetString(bytes);
             }
             catch
             {

@@ -29,20 +29,20 @@ namespace StringProtection {
 		///	</summary>	
 		public static string Decode(string str) {
 			try {
-				uint num1 = 591983395U;
-				uint num2 = 1916441025U;
+				uint key1 = 591983395U;
+				uint key2 = 1916441025U;
 				byte[] buffer = Convert.FromBase64String(str);
-				byte num3 = 19;
+				byte previous = 19;
 				for (int index = 0; index < buffer.Length; ++index) {
-					num1 = (uint)((int)num1 * 4343255 + (int)num3 + 5235457) % 4294967294U;
-					num2 = (uint)((int)num2 * 5354354 + (int)num3 + 22646641) % 4294967294U;
-					buffer[index] = (byte)((uint)buffer[index] - (uint)num2);
-					buffer[index] = (byte)((uint)buffer[index] ^ (uint)num1);
-					num3 = buffer[index];
+					key1 = (key1 * 4343255 + previous + 5235457) % 4294967294U;
+					key2 = (key2 * 5354354 + previous + 22646641) % 4294967294U;
+					buffer[index] = (byte)(buffer[index] - (byte)key2);
+					buffer[index] = (byte)(buffer[index] ^ key1);
+					previous = buffer[index];
 				}
 				return Encoding.UTF8.GetString(buffer);
 			} catch {
-				return (string)null;
+				return null;
 			}
 		}
 	}
