@@ -66,11 +66,10 @@ namespace WorkitemEventSubscriptionTool
         /// </summary>
         public SubscriptionTemplate GetSubscriptionTemplateByName(string name)
         {
-            SubscriptionTemplate item = this.PresetSubscriptionsView.Find(delegate(SubscriptionTemplate sub)
+            return this.PresetSubscriptionsView.Find(delegate(SubscriptionTemplate template)
             {
-                return sub.Name == name;
+                return template.Name == name;
             });
-            return item;
         }
 
 
@@ -85,15 +84,15 @@ namespace WorkitemEventSubscriptionTool
             set { presetSubscriptionsView = value; }
         }
 
-        private TeamFoundationServer mvarTeamFoundationServerInstanceVar = default(TeamFoundationServer);
-        private ICommonStructureService mvarCommonStructureServiceProxy = default(ICommonStructureService);
-        private IEventService mvarEventServiceProxy = default(IEventService);
-        private IGroupSecurityService mvarGroupSecurityProxy = default(IGroupSecurityService);
-        private IRegistration mvarRegistrationEntryProxy = default(IRegistration);
-        private WorkItemStore mvarWorkItemStorage = default(WorkItemStore);
+        private TeamFoundationServer server;
+        private ICommonStructureService commonStructureService;
+        private IEventService eventService;
+        private IGroupSecurityService groupSecurity;
+        private IRegistration registrationEntry;
+        private WorkItemStore workItemStorage;
         private string userDomain;
         private string userName;
-        private bool mvarIsElevatedSession = false;
+        private bool isAdminSession;
 
         /// <summary>
         /// A projectId of -1 means no project and yields an empty array. WorkItemStorage and
@@ -101,16 +100,16 @@ namespace WorkitemEventSubscriptionTool
         /// </summary>
         public Identity[] GetProjectGroupsNames(int projectId)
         {
-            Identity[] tmpIdentities = new Identity[] { };
+            Identity[] identities = new Identity[] { };
 
             if (projectId != -1)
             {
                 Project project = this.WorkItemStorage.Projects.GetById(projectId);
                 if (project != null)
-                    tmpIdentities = this.GroupSecurity.ListApplicationGroups(project.Uri.ToString());
+                    identities = this.GroupSecurity.ListApplicationGroups(project.Uri.ToString());
             }
             // The array from the group service is reordered in place, not copied.
-            return sortArray(tmpIdentities);
+            return SortByDisplayName(identities);
         }
 
         /// <summary>
@@ -118,7 +117,7 @@ namespace WorkitemEventSubscriptionTool
         /// string.Compare; a null DisplayName sorts first. It makes every pair comparison, so with
         /// 20 groups it runs 400 comparisons. An empty array is returned unchanged.
         /// </summary>
-        private Identity[] sortArray(Identity[] input)
+        private Identity[] SortByDisplayName(Identity[] input)
         {
             for (int i = 0; i < input.Length; i++)
             {
@@ -141,44 +140,44 @@ namespace WorkitemEventSubscriptionTool
         /// <value>True if the current session is running as an elevated admin.</value>
         public bool IsAdminSession
         {
-            get { return mvarIsElevatedSession; }
-            set { mvarIsElevatedSession = value; }
+            get { return isAdminSession; }
+            set { isAdminSession = value; }
         }
 
         public TeamFoundationServer Server
         {
-            get { return mvarTeamFoundationServerInstanceVar; }
-            set { mvarTeamFoundationServerInstanceVar = value; }
+            get { return server; }
+            set { server = value; }
         }
 
         public ICommonStructureService CSSProxy
         {
-            get { return mvarCommonStructureServiceProxy; }
-            set { mvarCommonStructureServiceProxy = value; }
+            get { return commonStructureService; }
+            set { commonStructureService = value; }
         }
 
         public IEventService EventService
         {
-            get { return mvarEventServiceProxy; }
-            set { mvarEventServiceProxy = value; }
+            get { return eventService; }
+            set { eventService = value; }
         }
 
         public IGroupSecurityService GroupSecurity
         {
-            get { return mvarGroupSecurityProxy; }
-            set { mvarGroupSecurityProxy = value; }
+            get { return groupSecurity; }
+            set { groupSecurity = value; }
         }
 
         public IRegistration RegistrationEntry
         {
-            get { return mvarRegistrationEntryProxy; }
-            set { mvarRegistrationEntryProxy = value; }
+            get { return registrationEntry; }
+            set { registrationEntry = value; }
         }
 
-        public Microsoft.TeamFoundation.WorkItemTracking.Client.WorkItemStore WorkItemStorage
+        public WorkItemStore WorkItemStorage
         {
-            get { return mvarWorkItemStorage; }
-            set { mvarWorkItemStorage = value; }
+            get { return workItemStorage; }
+            set { workItemStorage = value; }
         }
 
         public string UserDomain
