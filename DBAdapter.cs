@@ -8,8 +8,7 @@ public class DBAdapter
 {
     //Db properties
     SqlConnection dbConnection;
-    SqlCommand commandCollection;
-    SqlConnectionStringBuilder dbConStr = new SqlConnectionStringBuilder();
+    SqlCommand command;
 
     //Singleton class: its methods share the connection and command, so they run one at a time
     static DBAdapter instance = new DBAdapter();
@@ -26,8 +25,8 @@ public class DBAdapter
     private DBAdapter()
     {
         dbConnection = new SqlConnection(ConfigurationManager.ConnectionStrings[StringProtection.StringDecoder.DecodeUtf8("o+MJBn2FXWybdhxRtt0uqSowUhXee4irGLBSrjh5")].ConnectionString);
-        commandCollection = new SqlCommand();
-        commandCollection.Connection = dbConnection;
+        command = new SqlCommand();
+        command.Connection = dbConnection;
 
         dbConnection.Close();
     }
@@ -74,14 +73,14 @@ public class DBAdapter
     public void UpdateSubscription(int id, string eventType, string expression, 
         string subscriber, string schedule, string deliveryType, string address, string classification)
     {
-        commandCollection.CommandText = string.Format(StringProtection.StringDecoder.DecodeUtf8(""), 
+        command.CommandText = string.Format(StringProtection.StringDecoder.DecodeUtf8(""), 
             EscapeSql(eventType), EscapeSql(expression), EscapeSql(subscriber), EscapeSql(schedule),
             EscapeSql(deliveryType), EscapeSql(address), EscapeSql(classification), id.ToString());
 
         try
         {
             dbConnection.Open();
-            commandCollection.ExecuteNonQuery();
+            command.ExecuteNonQuery();
             dbConnection.Close();
         }
         catch (Exception ex)
@@ -94,53 +93,53 @@ public class DBAdapter
     /// <summary>
     /// email group maintenance
     /// </summary>
-    /// <param name="subGroups"></param>
+    /// <param name="group"></param>
     /// <returns></returns>
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public SubscriptionEmailGroup AddSubscriptionEmailGroup(SubscriptionEmailGroup subGroups)
+    public SubscriptionEmailGroup AddSubscriptionEmailGroup(SubscriptionEmailGroup group)
     {
-        SubscriptionEmailGroup subGroup = null;
-        commandCollection.CommandText = StringProtection.StringDecoder.DecodeUtf8("");
-        commandCollection.Parameters.Clear();
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.Int).Value = subGroups.SubscriptionId;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = subGroups.ProjectUserGroups;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = subGroups.WorkitemFields;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = subGroups.Emails;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.DateTime).Value = subGroups.DateCreated;
-		commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8("r+8o"), SqlDbType.NVarChar).Value = subGroups.RH;
+        SubscriptionEmailGroup added = null;
+        command.CommandText = StringProtection.StringDecoder.DecodeUtf8("");
+        command.Parameters.Clear();
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.Int).Value = group.SubscriptionId;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = group.ProjectUserGroups;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = group.WorkitemFields;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = group.Emails;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.DateTime).Value = group.DateCreated;
+		command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8("r+8o"), SqlDbType.NVarChar).Value = group.RH;
 
         try
         {
             dbConnection.Open();
-            subGroups.Id = Convert.ToInt32(commandCollection.ExecuteScalar());
+            group.Id = Convert.ToInt32(command.ExecuteScalar());
             dbConnection.Close();
-            subGroup = subGroups;
+            added = group;
         }
         catch (Exception ex)
         {
             dbConnection.Close();
         }
         
-        return subGroup;
+        return added;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void UpdateSubscriptionEmailGroup(SubscriptionEmailGroup subGroups)
+    public void UpdateSubscriptionEmailGroup(SubscriptionEmailGroup group)
     {
-        commandCollection.CommandText = StringProtection.StringDecoder.DecodeUtf8("");
-        commandCollection.Parameters.Clear();
-		commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8("r+YS"), SqlDbType.Int).Value = subGroups.Id;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.Int).Value = subGroups.SubscriptionId;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = subGroups.ProjectUserGroups;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = subGroups.WorkitemFields;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = subGroups.Emails;
-        commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.DateTime).Value = subGroups.DateCreated;
-		commandCollection.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8("r+8o"), SqlDbType.NVarChar).Value = subGroups.RH;
+        command.CommandText = StringProtection.StringDecoder.DecodeUtf8("");
+        command.Parameters.Clear();
+		command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8("r+YS"), SqlDbType.Int).Value = group.Id;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.Int).Value = group.SubscriptionId;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = group.ProjectUserGroups;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = group.WorkitemFields;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.NVarChar).Value = group.Emails;
+        command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8(""), SqlDbType.DateTime).Value = group.DateCreated;
+		command.Parameters.Add(StringProtection.StringDecoder.DecodeUtf8("r+8o"), SqlDbType.NVarChar).Value = group.RH;
 
         try
         {
             dbConnection.Open();
-            commandCollection.ExecuteNonQuery();
+            command.ExecuteNonQuery();
             dbConnection.Close();
 		} catch (Exception ex) {
 			dbConnection.Close();
@@ -151,11 +150,11 @@ public class DBAdapter
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveSubscriptionEmailGroup(int subscriptionId)
     {
-        commandCollection.CommandText = StringProtection.StringDecoder.DecodeUtf8("") + subscriptionId;
+        command.CommandText = StringProtection.StringDecoder.DecodeUtf8("") + subscriptionId;
         try
         {
             dbConnection.Open();
-            commandCollection.ExecuteNonQuery();
+            command.ExecuteNonQuery();
             dbConnection.Close();
         }
         catch (Exception ex)
@@ -173,19 +172,19 @@ public class DBAdapter
     [MethodImpl(MethodImplOptions.Synchronized)]
     public SubscriptionEmailGroup GetSubscriptionEmailGroup(int subscriptionId)
     {
-        SubscriptionEmailGroup subGroup = null;
-        commandCollection.CommandText = "SELECT Id, SubscriptionId, ProjectUserGroups, WorkitemFields, Emails, DateCreated, RH FROM SubscriptionEmailGroup WHERE SubscriptionId = @SubscriptionId";
-        commandCollection.Parameters.Clear();
-        commandCollection.Parameters.Add("@SubscriptionId", SqlDbType.Int).Value = subscriptionId;
+        SubscriptionEmailGroup group = null;
+        command.CommandText = "SELECT Id, SubscriptionId, ProjectUserGroups, WorkitemFields, Emails, DateCreated, RH FROM SubscriptionEmailGroup WHERE SubscriptionId = @SubscriptionId";
+        command.Parameters.Clear();
+        command.Parameters.Add("@SubscriptionId", SqlDbType.Int).Value = subscriptionId;
 
         try
         {
             dbConnection.Open();
-            using (SqlDataReader reader = commandCollection.ExecuteReader())
+            using (SqlDataReader reader = command.ExecuteReader())
             {
                 if (reader.Read())
                 {
-                    subGroup = new SubscriptionEmailGroup(reader.GetInt32(0), reader.GetInt32(1), reader.GetString(2),
+                    group = new SubscriptionEmailGroup(reader.GetInt32(0), reader.GetInt32(1), reader.GetString(2),
                         reader.GetString(3), reader.GetString(4), reader.GetDateTime(5), reader.GetString(6));
                 }
             }
@@ -196,7 +195,7 @@ public class DBAdapter
             dbConnection.Close();
         }
 
-        return subGroup;
+        return group;
     }
 
     /// <summary>
@@ -211,12 +210,12 @@ public class DBAdapter
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void ReplaceSubscriberSID(int subscriptionID, string sid)
     {
-        commandCollection.CommandText = string.Format(StringProtection.StringDecoder.DecodeUtf8(""), EscapeSql(sid), subscriptionID);
+        command.CommandText = string.Format(StringProtection.StringDecoder.DecodeUtf8(""), EscapeSql(sid), subscriptionID);
 
         try
         {
             dbConnection.Open();
-            commandCollection.ExecuteNonQuery();
+            command.ExecuteNonQuery();
             dbConnection.Close();
         }
         catch (Exception ex)
