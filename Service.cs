@@ -103,9 +103,7 @@ public class Service : System.Web.Services.WebService
     {
         XslCompiledTransform transform = new XslCompiledTransform();
 
-        Server.MapPath(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("S0Y6fk9BLy8x50RCcENC")]);
-
-        transform.Load(Server.MapPath(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("S0Y6fk9BLy8x50RCcENC")]));
+        transform.Load(Server.MapPath(ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("S0Y6fk9BLy8x50RCcENC")]));
 
         XPathDocument document = new XPathDocument(XmlReader.Create(new StringReader(eventXml), CreateReaderSettings()));
 
@@ -129,7 +127,7 @@ public class Service : System.Web.Services.WebService
 
     private MailMessage CreateMailMessage(MailAddress to, XmlElement eventData, string eventXml)
     {
-        MailMessage message = new MailMessage(new MailAddress(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("822k8HYcL7bAqNmad2GlGQ==")], TextProtection.StringDecoder.DecodeUtf8("veutR8C+")), to);
+        MailMessage message = new MailMessage(new MailAddress(ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("822k8HYcL7bAqNmad2GlGQ==")], TextProtection.StringDecoder.DecodeUtf8("veutR8C+")), to);
         message.Body = TransformEventXml(eventXml);
         message.IsBodyHtml = true;
         string[] eventContent = GetSubjectFields(eventData);
@@ -147,27 +145,27 @@ public class Service : System.Web.Services.WebService
             ','
         }, StringSplitOptions.RemoveEmptyEntries);
 
-        Dictionary<string, int> exsitedEmail = new Dictionary<string, int>();
+        Dictionary<string, int> existingEmails = new Dictionary<string, int>();
 
-        List<string> validEmail = new List<string>();
+        List<string> uniqueEmails = new List<string>();
 
         for (int i = 0; i < toList.Length; i++)
         {
-            if (!exsitedEmail.ContainsKey(toList[i]))
+            if (!existingEmails.ContainsKey(toList[i]))
             {
-                exsitedEmail.Add(toList[i], 0);
-                validEmail.Add(toList[i]);
+                existingEmails.Add(toList[i], 0);
+                uniqueEmails.Add(toList[i]);
             }
         }
 
-        toList = validEmail.ToArray();
+        toList = uniqueEmails.ToArray();
 
-        using (SmtpClient smtp = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("W4Ghzz4YXF7aKHxgWw==")]))
+        using (SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("W4Ghzz4YXF7aKHxgWw==")]))
         {
-            if (!string.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]))
+            if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]))
             {
-                smtp.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywUAHJk=")],
-                    System.Configuration.ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]);
+                smtp.Credentials = new NetworkCredential(ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywUAHJk=")],
+                    ConfigurationManager.AppSettings[TextProtection.StringDecoder.DecodeUtf8("oA6VywoKI6sjlyrC")]);
             }
 
 
