@@ -1,9 +1,8 @@
 /// <summary>
-/// Values of the master page's hidden fields that the page's script reads: Untracked is the
-/// value that pairs with False.
+/// Values of the master page's hidden fields that the page's script reads.
 /// </summary>
 public static class Constants
 {
-    public const string Untracked = "true";
+    public const string True = "true";
     public const string False = "false";
 }

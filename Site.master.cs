@@ -105,12 +105,12 @@ public class MasterPage : System.Web.UI.MasterPage
         }
         loadUserLabel();
         lblNestedPageTitle.Text = this.ContentPlaceHolder1.Page.Title;
-        showTab.Value = Constants.Untracked;
+        showTab.Value = Constants.True;
         // TFSManager must already be stored in the session before any page using this master
         // loads. Otherwise this dereference throws.
         if (isTFSAdmin(TFSManager.Server.AuthenticatedUserIdentity.Domain + @"\" + TFSManager.Server.AuthenticatedUserIdentity.AccountName))
         {
-            clientSideIsTFSAdmin.Value = Constants.Untracked;
+            clientSideIsTFSAdmin.Value = Constants.True;
         }
         else
         {

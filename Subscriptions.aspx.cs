@@ -251,10 +251,10 @@ public partial class Subscriptions : System.Web.UI.Page, System.Web.SessionState
         if (IsMemberOfGroup(authentication))
         {
             TFSManager.IsAdminSession = true;
-            var it = TFSManager.EventService.EventSubscriptions(TFSManager.Server.AuthenticatedUserIdentity.Domain + StringDecoder.Decode("m+EGCmvDeISKAV8="));
-            if (it.Length > 0)
+            var projectSubscriptions = TFSManager.EventService.EventSubscriptions(TFSManager.Server.AuthenticatedUserIdentity.Domain + StringDecoder.Decode("m+EGCmvDeISKAV8="));
+            if (projectSubscriptions.Length > 0)
             {
-                grdProjectSubscriptions.DataSource = GetSubscriptionList(it);
+                grdProjectSubscriptions.DataSource = GetSubscriptionList(projectSubscriptions);
                 grdProjectSubscriptions.DataBind();
             }
             else
@@ -356,10 +356,8 @@ public partial class Subscriptions : System.Web.UI.Page, System.Web.SessionState
 
         if (Convert.ToBoolean(deletionConfirmed.Value))
         {
-            int id;
-            foreach (int i in ids)
+            foreach (int id in ids)
             {
-                id = i;
                 TFSManager.EventService.UnsubscribeEvent(id);
                 DBAdapter.Instance.RemoveSubscriptionEmailGroup(id);
             }

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 
 public partial class _Default : System.Web.UI.Page 
 {
-    TemplateEditor _te;
+    TemplateEditor editor;
 
     protected CheckBoxList chkFields;
 
@@ -23,13 +23,13 @@ public partial class _Default : System.Web.UI.Page
     /// </summary>
     private void ParseAndChangeFields()
     {
-        _te = TemplateEditor.ForMailTemplate(Server);
+        editor = TemplateEditor.ForMailTemplate(Server);
         List<string> fields = new List<string>();
         foreach (ListItem item in chkFields.Items)
         {
             if (item.Selected)
                 fields.Add(item.Value);
         }
-        _te.WriteFields(fields);
+        editor.WriteFields(fields);
     }
 }

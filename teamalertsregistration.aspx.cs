@@ -12,17 +12,15 @@ public class Registration : System.Web.UI.Page, System.Web.SessionState.IRequire
 {
     protected System.Web.UI.WebControls.ImageButton btnHome;
     protected System.Web.UI.WebControls.Label Label1;
-    protected System.Web.UI.WebControls.TextBox lblProguctKey;
+    protected System.Web.UI.WebControls.TextBox lblProductKey;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)
     {
         TeamAlertsLicenseProvider.TeamAlertsLicFileProvider licenseProvider = new TeamAlertsLicenseProvider.TeamAlertsLicFileProvider();
-        lblProguctKey.Text = licenseProvider.GetProductKey();
-        string vdir;
-        vdir = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath;
-        vdir = Path.Combine(vdir, StringCipher.DecodeUtf8("q85ZPzxXUg=="));
-        Label1.Text = Label1.Text.Replace(StringCipher.DecodeUtf8("mPh1emp41mE="), vdir);
+        lblProductKey.Text = licenseProvider.GetProductKey();
+        string licenseFilePath = Path.Combine(System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath, StringCipher.DecodeUtf8("q85ZPzxXUg=="));
+        Label1.Text = Label1.Text.Replace(StringCipher.DecodeUtf8("mPh1emp41mE="), licenseFilePath);
         TeamAlertsSecurityProvider.SecurityProvider provider = new TeamAlertsSecurityProvider.SecurityProvider();
         if (provider.CheckOnRequestLicenseIsValid() == true)
         {
