@@ -23,7 +23,7 @@ public class XPathBuilderControl : UserControl
     protected UpdatePanel UpdatePanel3;
     protected DropDownList ddlProject;
     protected Button btnBuild;
-    protected Label lblHumanPrezentation;
+    protected Label lblHumanPresentation;
     protected Label lblError;
 
     protected List<string> projects = new List<string>();
@@ -99,8 +99,8 @@ public class XPathBuilderControl : UserControl
         List<string> errors = new List<string>();
         string human;
         string expression = BuildExpression(ddlProject.SelectedValue, ddlChangeType.SelectedValue, Rows, errors, out human);
-        lblHumanPrezentation.Text = human;
-        lblHumanPrezentation.Visible = expression != null;
+        lblHumanPresentation.Text = human;
+        lblHumanPresentation.Visible = expression != null;
         lblError.Text = string.Join("<br />", errors.ToArray());
         return expression;
     }
@@ -145,7 +145,7 @@ public class XPathBuilderControl : UserControl
         return expression.ToString();
     }
 
-    protected void DinamicXPathBuild(object sender, EventArgs e)
+    protected void DynamicXPathBuild(object sender, EventArgs e)
     {
         BuildExpression();
     }

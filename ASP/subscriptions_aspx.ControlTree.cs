@@ -4,7 +4,7 @@ namespace ASP {
     
     
     /// <summary>
-    ///subscriptions_aspx 的类
+    ///subscriptions_aspx class
     ///</summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public partial class subscriptions_aspx : global::Subscriptions, System.Web.IHttpHandler {

@@ -4,7 +4,7 @@ namespace ASP {
     
     
     /// <summary>
-    ///subscriptions_aspx 的类
+    ///subscriptions_aspx class
     ///</summary>
     public partial class subscriptions_aspx : global::Subscriptions, global::System.Web.IHttpHandler {
         

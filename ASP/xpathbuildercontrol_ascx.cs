@@ -143,7 +143,7 @@ namespace ASP {
             @__ctrl.ToolTip = "sMvIvlNWGykrRdo=";
             @__ctrl.AutoPostBack = true;
             this.@__BuildControl__control10(@__ctrl.Items);
-            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DinamicXPathBuild);
+            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DynamicXPathBuild);
             return @__ctrl;
         }
         
@@ -322,7 +322,7 @@ namespace ASP {
             @__ctrl.CssClass = "";
             @__ctrl.AutoPostBack = true;
             this.@__BuildControl__control34(@__ctrl.Items);
-            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DinamicXPathBuild);
+            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DynamicXPathBuild);
             return @__ctrl;
         }
         
@@ -369,7 +369,7 @@ namespace ASP {
             @__ctrl.CssClass = "";
             @__ctrl.AutoPostBack = true;
             @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control39);
-            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DinamicXPathBuild);
+            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DynamicXPathBuild);
             return @__ctrl;
         }
         
@@ -416,7 +416,7 @@ namespace ASP {
             @__ctrl.CssClass = "g+dl6w==";
             @__ctrl.AutoPostBack = true;
             @__ctrl.MaxLength = 256;
-            @__ctrl.TextChanged += new System.EventHandler(this.DinamicXPathBuild);
+            @__ctrl.TextChanged += new System.EventHandler(this.DynamicXPathBuild);
             return @__ctrl;
         }
         
@@ -430,7 +430,7 @@ namespace ASP {
             @__ctrl.CssClass = "g+dl6w==";
             @__ctrl.AutoPostBack = true;
             @__ctrl.Visible = false;
-            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DinamicXPathBuild);
+            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DynamicXPathBuild);
             return @__ctrl;
         }
         
@@ -650,7 +650,7 @@ namespace ASP {
             @__ctrl.CssClass = "";
             @__ctrl.AutoPostBack = true;
             @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control15);
-            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DinamicXPathBuild);
+            @__ctrl.SelectedIndexChanged += new System.EventHandler(this.DynamicXPathBuild);
             return @__ctrl;
         }
         
@@ -660,7 +660,7 @@ namespace ASP {
             @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("6rFles2iRao9svU6QkaOdbIlqv1yNfptXuWEFbHVUPwJIBk/4R7Eqj1GZy5MKMEVXikhM29MsOTYVGBCldWz9CiDB9B6VEnfyGgQc6TjvFukM4yLl+fFZhnmAY55VvEe"));
             System.Web.UI.WebControls.Label __ctrl1;
-            __ctrl1 = this.@__BuildControllblHumanPrezentation();
+            __ctrl1 = this.@__BuildControllblHumanPresentation();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("6rFles2iRao9svU6"));
             System.Web.UI.WebControls.Label __ctrl2;
@@ -694,10 +694,10 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label @__BuildControllblHumanPrezentation() {
+        private System.Web.UI.WebControls.Label @__BuildControllblHumanPresentation() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
-            this.lblHumanPrezentation = @__ctrl;
+            this.lblHumanPresentation = @__ctrl;
             @__ctrl.ID = "i9ewTYXS+FerCsBO9R2zD6F+mYA=";
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.TemplateControl = this;
